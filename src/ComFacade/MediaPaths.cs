@@ -1,0 +1,6 @@
+namespace ZalsaRen.Integration.Sanction.ComFacade
+{
+    public class MediaPaths : EntityList<IMediaPath>, IMediaPaths
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ZalsaRen.Integration.Sanction.ComFacade
+{
+    public class Transcripts : EntityList<ITranscript>, ITranscripts
+    {
+    }
+}
