@@ -2,7 +2,7 @@ namespace ZalsaRen.Integration.Sanction.ComFacade
 {
     using System.Runtime.InteropServices;
 
-    using SendToSanctionLibraryTypes = Sanction.ComFacade.Library;
+    using SendToSanctionLibraryTypes = Sanction.ComFacade;
 
     [ComVisible(true)]
     public interface IExhibit
@@ -13,7 +13,7 @@ namespace ZalsaRen.Integration.Sanction.ComFacade
 
         string Description { get; set; }
 
-        string Folder { get; set; }
+        IFolder Folder { get; set; }
 
         string ExhibitNumber { get; set; }
 
@@ -21,9 +21,9 @@ namespace ZalsaRen.Integration.Sanction.ComFacade
 
         string Filename  { get; set; }
 
-        int BatesBegin { get; set; }
+        string BatesBegin { get; set; }
 
-        int BatesEnd { get; set; }
+        string BatesEnd { get; set; }
 
         /// <summary>
         /// When true, a previously sent exhibit is resent only if the caller confirms through the

@@ -82,11 +82,15 @@ namespace ZalsaRen.Integration.Sanction.SanctionService
 
 		public void UpdateExhibit(ExhibitEntity exhibitEntity)
 		{
-			// Without a try/finally, an exception from the inner call leaves this stopwatch
-			// running, and it keeps accumulating time until the next successful call stops it.
 			taskStopwatchRepository["UpdateExhibit"].Start();
-			caseService.UpdateExhibit(exhibitEntity);
-			taskStopwatchRepository["UpdateExhibit"].Stop();
+			try
+			{
+				caseService.UpdateExhibit(exhibitEntity);
+			}
+			finally
+			{
+				taskStopwatchRepository["UpdateExhibit"].Stop();
+			}
 		}
 
 		public MediaClipEntity AddTranscriptMediaClip(Guid transcriptId, string name, int startPageNumber, int startLineNumber, int endPageNumber, int endLineNumber)
@@ -105,9 +109,14 @@ namespace ZalsaRen.Integration.Sanction.SanctionService
 		public void UpdateMediaClip(MediaClipEntity mediaClipEntity)
 		{
 			taskStopwatchRepository["UpdateMediaClip"].Start();
-			// Same as UpdateExhibit: a throw here leaves the stopwatch running.
-			caseService.UpdateMediaClip(mediaClipEntity);
-			taskStopwatchRepository["UpdateMediaClip"].Stop();
+			try
+			{
+				caseService.UpdateMediaClip(mediaClipEntity);
+			}
+			finally
+			{
+				taskStopwatchRepository["UpdateMediaClip"].Stop();
+			}
 		}
 
 		public ExhibitFolderEntity GetExhibitSubFolderByName(Guid parentFolderId, string folderName)
@@ -229,18 +238,28 @@ namespace ZalsaRen.Integration.Sanction.SanctionService
 
 		public void UpdateTranscript(TranscriptEntity transcriptEntity)
 		{
-			// Same as UpdateExhibit: a throw here leaves the stopwatch running.
 			taskStopwatchRepository["UpdateTranscript"].Start();
-			caseService.UpdateTranscript(transcriptEntity);
-			taskStopwatchRepository["UpdateTranscript"].Stop();
+			try
+			{
+				caseService.UpdateTranscript(transcriptEntity);
+			}
+			finally
+			{
+				taskStopwatchRepository["UpdateTranscript"].Stop();
+			}
 		}
 
 		public void SelectItem(Guid id, CaseItemType caseItemType)
 		{
-			// Same as UpdateExhibit: a throw here leaves the stopwatch running.
 			taskStopwatchRepository["SelectItem"].Start();
-			caseService.SelectItem(id, caseItemType);
-			taskStopwatchRepository["SelectItem"].Stop();
+			try
+			{
+				caseService.SelectItem(id, caseItemType);
+			}
+			finally
+			{
+				taskStopwatchRepository["SelectItem"].Stop();
+			}
 		}
 
 		public string GetCaseName()

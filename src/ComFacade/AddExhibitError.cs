@@ -1,0 +1,13 @@
+using System.Runtime.InteropServices;
+
+namespace ZalsaRen.Integration.Sanction.ComFacade
+{
+    [ComVisible(true)]
+    public enum AddExhibitError
+    {
+        Unknown,
+        FileDoesNotExist,
+        FileNotAccessible,
+        FileUnsupportedFormat
+    }
+}

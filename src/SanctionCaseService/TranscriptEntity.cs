@@ -1,0 +1,31 @@
+namespace ZalsaRen.Integration.Sanction.SanctionCaseService {
+    using System.Runtime.Serialization;
+    
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="TranscriptEntity", Namespace="http://schemas.datacontract.org/2004/07/ZalsaRen.Sanction.Models.Entities")]
+    public class TranscriptEntity {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Guid Id { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Name { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Description { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.DateTime Date { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.DateTime AdmitDate { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ExhibitNumber { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string TrialExhibitNumber { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Guid Signature { get; set; }
+    }
+}
