@@ -3,7 +3,7 @@
 # The last line printed is "N passed, N failed".
 set -u
 cd "$(dirname "$0")"
-dotnet build tests/ZalsaRen.Integration.Sanction.Tests.csproj -nologo -v quiet || exit 1
+dotnet build tests/ZalsaRen.Integration.Sanction.Tests.csproj -nologo -v quiet || { echo "0 passed, 1 failed"; exit 1; }
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 log=$(mktemp)
 xvfb-run -a mono "$runner" tests/bin/Debug/net48/ZalsaRen.Integration.Sanction.Tests.dll "$@" > "$log" 2>&1
