@@ -26,15 +26,6 @@ namespace ZalsaRen.Integration.Sanction.Tests
             return sendToSanction;
         }
 
-        private static void AddExhibit(ISendToSanction sendToSanction, string name, string fileName)
-        {
-            sendToSanction.Exhibits.Add(new Exhibit
-            {
-                Id = name, Name = name, Filename = fileName,
-                Folder = new Folder { Name = "Sent", ParentFolderType = ParentFolderType.Exhibits }
-            });
-        }
-
         [Fact]
         public void J7_TheErrorLogIsSavedAsCsvWhereTheUserSays()
         {
@@ -44,8 +35,8 @@ namespace ZalsaRen.Integration.Sanction.Tests
                 WindsorContainerHolder.Instance.Register(Component.For<IFileOperations>().Instance(new AnsweredFileOperations(csv)).IsDefault());
                 using (var sendToSanction = CreateSendToSanction())
                 {
-                    AddExhibit(sendToSanction, "Memo \"draft\"", Path.Combine(session.Folder, "memo.pdf"));
-                    AddExhibit(sendToSanction, "Letter", Path.Combine(session.Folder, "letter.pdf"));
+                    sendToSanction.Exhibits.Add(StandInSession.OneFileExhibit("Memo \"draft\"", Path.Combine(session.Folder, "memo.pdf")));
+                    sendToSanction.Exhibits.Add(StandInSession.OneFileExhibit("Letter", Path.Combine(session.Folder, "letter.pdf")));
 
                     var result = sendToSanction.Send(new Callbacks());
                     result.ErrorLog.Save();
@@ -64,7 +55,7 @@ namespace ZalsaRen.Integration.Sanction.Tests
             {
                 session.Notifications.Answer = true;
                 var exhibits = new Exhibits();
-                exhibits.Add(new Exhibit { Id = "r1", Name = "r1", Filename = session.File("a.pdf"), Folder = new Folder { Name = "Sent" } });
+                exhibits.Add(StandInSession.OneFileExhibit("r1", session.File("a.pdf")));
                 var task = new CancellingSendTask(session, exhibits);
 
                 ISendResult result;
@@ -87,8 +78,8 @@ namespace ZalsaRen.Integration.Sanction.Tests
             using (var session = new StandInSession())
             using (var sendToSanction = CreateSendToSanction())
             {
-                AddExhibit(sendToSanction, "r1", session.File("a.pdf"));
-                AddExhibit(sendToSanction, "r2", session.File("b.pdf"));
+                sendToSanction.Exhibits.Add(StandInSession.OneFileExhibit("r1", session.File("a.pdf")));
+                sendToSanction.Exhibits.Add(StandInSession.OneFileExhibit("r2", session.File("b.pdf")));
 
                 var result = sendToSanction.Send(new Callbacks());
 
@@ -123,7 +114,7 @@ namespace ZalsaRen.Integration.Sanction.Tests
             using (var session = new StandInSession())
             using (var sendToSanction = CreateSendToSanction())
             {
-                AddExhibit(sendToSanction, "r1", session.File("a.pdf"));
+                sendToSanction.Exhibits.Add(StandInSession.OneFileExhibit("r1", session.File("a.pdf")));
                 sendToSanction.Send(new Callbacks());
 
                 sendToSanction.SavePerformanceReport();

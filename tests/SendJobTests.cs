@@ -27,15 +27,6 @@ namespace ZalsaRen.Integration.Sanction.Tests
             return exhibits;
         }
 
-        private static Exhibit OneFileExhibit(StandInSession session, string id, string fileName)
-        {
-            return new Exhibit
-            {
-                Id = id, Name = id, Filename = fileName,
-                Folder = new Folder { Name = "Sent", ParentFolderType = ParentFolderType.Exhibits }
-            };
-        }
-
         [Fact]
         public void J1_ExhibitsAreAddedDescribedNumberedAndLinked()
         {
@@ -72,7 +63,7 @@ namespace ZalsaRen.Integration.Sanction.Tests
         {
             using (var session = new StandInSession())
             {
-                var exhibit = OneFileExhibit(session, "r1", session.File("memo.txt"));
+                var exhibit = StandInSession.OneFileExhibit("r1", session.File("memo.txt"));
                 var callbacks = new Callbacks { Answer = true };
                 session.Send(ExhibitsOf(exhibit));
 
@@ -92,10 +83,10 @@ namespace ZalsaRen.Integration.Sanction.Tests
         {
             using (var session = new StandInSession())
             {
-                var missing = OneFileExhibit(session, "missing", Path.Combine(session.Folder, "missing.pdf"));
-                var unsupported = OneFileExhibit(session, "unsupported", session.File("letter.doc"));
-                var folder = OneFileExhibit(session, "folder", Directory.CreateDirectory(Path.Combine(session.Folder, "scans.pdf")).FullName);
-                var sent = OneFileExhibit(session, "sent", session.File("sent.pdf"));
+                var missing = StandInSession.OneFileExhibit("missing", Path.Combine(session.Folder, "missing.pdf"));
+                var unsupported = StandInSession.OneFileExhibit("unsupported", session.File("letter.doc"));
+                var folder = StandInSession.OneFileExhibit("folder", Directory.CreateDirectory(Path.Combine(session.Folder, "scans.pdf")).FullName);
+                var sent = StandInSession.OneFileExhibit("sent", session.File("sent.pdf"));
 
                 var logged = session.Send(ExhibitsOf(missing, unsupported, folder, sent));
                 Assert.Equal(new[] { 1, 3 }, new[] { logged.ExhibitsAdded, logged.ExhibitsError });
@@ -234,13 +225,13 @@ namespace ZalsaRen.Integration.Sanction.Tests
                 using (var session = new StandInSession(hosted: false))
                 {
                     Registry.SetValue(CaseApplication.Program.AppPathsKey, string.Empty, string.Empty);
-                    var notInstalled = session.Send(ExhibitsOf(OneFileExhibit(session, "r1", session.File("a.pdf"))));
+                    var notInstalled = session.Send(ExhibitsOf(StandInSession.OneFileExhibit("r1", session.File("a.pdf"))));
                     Assert.False(notInstalled.DidConnectToCase);
                     Assert.False(notInstalled.FatalError);
                     Assert.Equal("Not installed", session.Notifications.Told.Single());
 
                     Registry.SetValue(CaseApplication.Program.AppPathsKey, string.Empty, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CaseApplication.exe"));
-                    var started = session.Send(ExhibitsOf(OneFileExhibit(session, "r1", session.File("a.pdf"))));
+                    var started = session.Send(ExhibitsOf(StandInSession.OneFileExhibit("r1", session.File("a.pdf"))));
                     Assert.True(started.DidConnectToCase);
                     Assert.Equal(1, started.ExhibitsAdded);
                 }
@@ -253,7 +244,7 @@ namespace ZalsaRen.Integration.Sanction.Tests
             using (var session = new StandInSession())
             {
                 session.Case.CaseOpen = false;
-                var declined = session.Send(ExhibitsOf(OneFileExhibit(session, "r1", session.File("a.pdf"))));
+                var declined = session.Send(ExhibitsOf(StandInSession.OneFileExhibit("r1", session.File("a.pdf"))));
                 Assert.False(declined.DidConnectToCase);
                 Assert.Equal("Case not open", session.Notifications.Told.Single());
                 Assert.Empty(session.Case.Exhibits);

@@ -59,6 +59,18 @@ namespace ZalsaRen.Integration.Sanction.Tests
             return path;
         }
 
+        /// <summary>
+        /// An exhibit of one file, named after its id, in a folder under the Exhibits system folder.
+        /// </summary>
+        public static Exhibit OneFileExhibit(string id, string fileName)
+        {
+            return new Exhibit
+            {
+                Id = id, Name = id, Filename = fileName,
+                Folder = new Folder { Name = "Sent", ParentFolderType = ParentFolderType.Exhibits }
+            };
+        }
+
         public ISendResult Send(IExhibits exhibits, ITranscripts transcripts = null, IMediaPaths mediaPaths = null,
             IOptions options = null, ISendToSanctionCallbacks callbacks = null, IFolders folders = null, IProgressHandler progressHandler = null)
         {
