@@ -32,7 +32,6 @@ namespace ZalsaRen.Integration.Sanction.Tests
             var validator = new SanctionNameValidator();
 
             Assert.Equal("a_b_c_d_e_f_g_h_i_j", validator.MakeValidEntityName("  a\\b/c:d*e?f\"g<h>i|j "));
-            Assert.Null(validator.MakeValidEntityName(null));
         }
 
         [Fact]

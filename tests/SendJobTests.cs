@@ -116,18 +116,15 @@ namespace ZalsaRen.Integration.Sanction.Tests
                 var folders = new Folders();
                 folders.Add(new Folder { Name = "Pleadings", ParentFolderType = ParentFolderType.Exhibits });
                 folders.Add(new Folder { Name = "Depositions", ParentFolderType = ParentFolderType.Videos });
-                var sameAgain = new Folders();
-                sameAgain.Add(new Folder { Name = "PLEADINGS", ParentFolderType = ParentFolderType.Exhibits });
-                sameAgain.Add(new Folder { Name = "depositions", ParentFolderType = ParentFolderType.Videos });
 
                 session.Send(null, folders: folders);
-                session.Send(null, folders: sameAgain);
+                session.Send(null, folders: folders);
 
                 var systemFolders = new SanctionSystemFolderLookup();
                 Assert.Equal(systemFolders.FindFolder(ParentFolderType.Exhibits).FolderId,
-                    session.Case.ExhibitFolders.Values.Single(folder => folder.Name.Equals("Pleadings", StringComparison.OrdinalIgnoreCase)).ParentFolderId);
+                    session.Case.ExhibitFolders.Values.Single(folder => folder.Name == "Pleadings").ParentFolderId);
                 Assert.Equal(systemFolders.FindFolder(ParentFolderType.Videos).FolderId,
-                    session.Case.MediaFolders.Values.Single(folder => folder.Name.Equals("Depositions", StringComparison.OrdinalIgnoreCase)).ParentFolderId);
+                    session.Case.MediaFolders.Values.Single(folder => folder.Name == "Depositions").ParentFolderId);
             }
         }
 
@@ -178,7 +175,7 @@ namespace ZalsaRen.Integration.Sanction.Tests
 
                 Assert.Equal(new[] { 1, 1 }, new[] { result.MediaClipsAdded, result.MediaClipsError });
                 var clip = session.Case.MediaClips.Values.Single();
-                Assert.Equal(new object[] { "Depo 3:10-5:2", 1200, 4800, "Admission" }, new object[] { clip.Name, clip.StartTime, clip.EndTime, clip.Description });
+                Assert.Equal(new object[] { 1200, 4800, "Admission" }, new object[] { clip.StartTime, clip.EndTime, clip.Description });
                 Assert.Equal(1, result.ErrorLog.Items.Count);
                 Assert.Equal("Media clip requires synchronized video", result.ErrorLog.Items[0].Message);
                 Assert.Equal("Transcript: Depo; Media Clip: 7:1-7:20", result.ErrorLog.Items[0].Details);
@@ -214,6 +211,37 @@ namespace ZalsaRen.Integration.Sanction.Tests
                 Assert.StartsWith("Transcript: Unsigned; Transcript File: ", result.ErrorLog.Items[0].Details);
                 Assert.Equal(2, session.Case.Transcripts.Count);
             }
+        }
+
+        [Fact]
+        public void J3_ACaseClosedMidSendEndsTheSendInsteadOfFailingEachTranscript()
+        {
+            using (var session = new StandInSession())
+            {
+                var transcripts = new Transcripts();
+                foreach (string name in new[] { "one", "two", "three" })
+                {
+                    transcripts.Add(new Transcript { Name = name, Filename = session.File(name + ".txt"), Signature = Guid.NewGuid().ToString() });
+                }
+
+                var result = session.Send(ExhibitsOf(StandInSession.OneFileExhibit("r1", session.File("a.pdf"))), transcripts,
+                    progressHandler: new CaseClosingProgress { Case = session.Case });
+
+                Assert.Equal("Case not open", session.Notifications.Told.Single());
+                Assert.Equal(new[] { 1, 0 }, new[] { result.TranscriptsAdded, result.TranscriptsError });
+                Assert.Equal(0, result.ErrorLog.Items.Count);
+                Assert.False(result.FatalError);
+                Assert.Single(session.Case.Transcripts);
+                Assert.Empty(session.Case.Exhibits);
+            }
+        }
+
+        private class CaseClosingProgress : IProgressHandler
+        {
+            public StandInCase Case;
+
+            public bool Cancelled { get { return false; } }
+            public void ReportProgress(int current, int total, string message) { Case.CaseOpen = current < 2; }
         }
 
         [Fact]

@@ -10,11 +10,6 @@ namespace ZalsaRen.Integration.Sanction.Integration
 
         public string MakeValidEntityName(string name)
         {
-            if (name == null)
-            {
-                return null;
-            }
-
             foreach (char invalidCharacter in InvalidCharacters)
             {
                 name = name.Replace(invalidCharacter, '_');

@@ -39,13 +39,16 @@ namespace ZalsaRen.Integration.Sanction.Integration
 
         /// <summary>
         /// Returns the case's transcript id, or Guid.Empty when the transcript could not be sent;
-        /// every error is counted and logged, whatever the error mode.
+        /// every error in sending it is counted and logged, whatever the error mode.
         /// </summary>
         public Guid SendTranscript(string appId, ITranscript transcript, IMediaPaths mediaPaths, bool existingTranscriptMustHaveVideo, ISendToSanctionCallbacks callbacks, ISendResult sendResult)
         {
+            // Outside the try block, as in MediaClipSender: a case that is not open, a missing
+            // installation or a failed connection ends the send instead of failing one transcript.
+            var sanctionCase = caseServiceProvider.GetCaseService();
+
             try
             {
-                var sanctionCase = caseServiceProvider.GetCaseService();
                 AddMissingMediaPaths(sanctionCase, mediaPaths);
 
                 Guid signature = textToGuidConverter.ConvertTextGuidToGuid(transcript.Signature);
