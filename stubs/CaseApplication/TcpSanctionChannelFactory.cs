@@ -9,6 +9,10 @@ namespace CaseApplication
 {
     public class TcpSanctionChannelFactory<T> : ISanctionChannelFactory<T>
     {
+        // Mono's tcp listener can miss a connection that arrives as it starts to wait for one, and
+        // the client then waits for its answer without end; an open that hangs is made again.
+        private static readonly TimeSpan OpenAttempt = TimeSpan.FromSeconds(5);
+
         /// <summary>
         /// A refused connection is thrown as EndpointNotFoundException, as the pipe transport
         /// throws it when nothing listens.
@@ -23,15 +27,28 @@ namespace CaseApplication
                 ReceiveTimeout = timeout
             };
 
-            var channelFactory = new ChannelFactory<T>(binding, new EndpointAddress(StandInTransport.ToTcpUrl(endpointUrl)));
-
             try
             {
-                var channel = channelFactory.CreateChannel();
-                var clientChannel = (IClientChannel) channel;
-                clientChannel.OperationTimeout = timeout;
-                clientChannel.Open();
-                return channel;
+                for (var end = DateTime.UtcNow + timeout; ; )
+                {
+                    // Aborting a channel disposes its factory, so each attempt has its own.
+                    var channelFactory = new ChannelFactory<T>(binding, new EndpointAddress(StandInTransport.ToTcpUrl(endpointUrl)));
+                    var channel = channelFactory.CreateChannel();
+                    var clientChannel = (IClientChannel) channel;
+                    clientChannel.OperationTimeout = timeout;
+                    var opening = clientChannel.BeginOpen(null, null);
+                    if (opening.AsyncWaitHandle.WaitOne(OpenAttempt))
+                    {
+                        clientChannel.EndOpen(opening);
+                        return channel;
+                    }
+
+                    clientChannel.Abort();
+                    if (DateTime.UtcNow > end)
+                    {
+                        throw new TimeoutException("The case application stand-in did not accept the connection.");
+                    }
+                }
             }
             catch (SocketException exception)
             {
