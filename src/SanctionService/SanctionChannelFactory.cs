@@ -7,7 +7,7 @@ namespace ZalsaRen.Integration.Sanction.SanctionService
 	public class SanctionChannelFactory<T> : ISanctionChannelFactory<T>
 	{
 		/// <summary>
-		/// The same timeout governs send, receive and per-operation limits, and the channel is
+		/// The same timeout governs open, send, receive and per-operation limits, and the channel is
 		/// opened before it is returned, so connection failures surface here.
 		/// </summary>
 		public T CreateAndOpenChannel(string endpointUrl, NetNamedPipeSecurityMode securityMode, int maximumReceivedMessageSize, int maximumBufferSize, TimeSpan timeout)
@@ -16,6 +16,7 @@ namespace ZalsaRen.Integration.Sanction.SanctionService
 				              {
 					              MaxReceivedMessageSize = maximumReceivedMessageSize,
 								  MaxBufferSize = maximumBufferSize,
+								  OpenTimeout = timeout,
 								  SendTimeout = timeout,
 								  ReceiveTimeout = timeout
 				              };
@@ -31,6 +32,12 @@ namespace ZalsaRen.Integration.Sanction.SanctionService
 			var clientChannel = channel as IClientChannel;
 
 			clientChannel.OperationTimeout = timeout;
+
+			// The factory serves only this channel, so it goes when the channel is closed, as
+			// Release does, or faults, as a failed open does.
+			EventHandler releaseFactory = (sender, e) => channelFactory.Abort();
+			clientChannel.Closed += releaseFactory;
+			clientChannel.Faulted += releaseFactory;
 
 			clientChannel.Open();
 

@@ -31,11 +31,14 @@ namespace CaseApplication
             {
                 for (var end = DateTime.UtcNow + timeout; ; )
                 {
-                    // Aborting a channel disposes its factory, so each attempt has its own.
+                    // As in SanctionChannelFactory, each channel has its own factory, which goes with it.
                     var channelFactory = new ChannelFactory<T>(binding, new EndpointAddress(StandInTransport.ToTcpUrl(endpointUrl)));
                     var channel = channelFactory.CreateChannel();
                     var clientChannel = (IClientChannel) channel;
                     clientChannel.OperationTimeout = timeout;
+                    EventHandler releaseFactory = (sender, e) => channelFactory.Abort();
+                    clientChannel.Closed += releaseFactory;
+                    clientChannel.Faulted += releaseFactory;
                     var opening = clientChannel.BeginOpen(null, null);
                     if (opening.AsyncWaitHandle.WaitOne(OpenAttempt))
                     {
