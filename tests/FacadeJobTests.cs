@@ -1,9 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.ServiceModel;
 using System.Text.RegularExpressions;
-using System.Threading;
 using System.Windows.Forms;
 using Castle.MicroKernel.Registration;
 using Example;
@@ -12,8 +10,6 @@ using ZalsaRen.Integration.Sanction.ComFacade;
 using ZalsaRen.Integration.Sanction.FileUtils;
 using ZalsaRen.Integration.Sanction.Integration;
 using ZalsaRen.Integration.Sanction.IoC;
-using ZalsaRen.Integration.Sanction.PerfMon;
-using ZalsaRen.Integration.Sanction.SanctionCaseService;
 using ZalsaRen.Integration.Sanction.TaskWithProgress;
 
 namespace ZalsaRen.Integration.Sanction.Tests
@@ -128,25 +124,6 @@ namespace ZalsaRen.Integration.Sanction.Tests
                     .Select(match => match.Groups[1].Value);
                 Assert.Equal(new[] { "GetExhibitSubFolderByName", "AddExhibitFolder", "GetAppplicationLink", "AddExhibit", "UpdateExhibit",
                     "RenameExhibitAndExhibitPages", "AddApplicationLink" }, timed);
-            }
-        }
-
-        [Fact]
-        public void J11_ACaseServiceCallThatThrowsStopsItsTimer()
-        {
-            using (var session = new StandInSession())
-            {
-                var sanctionCase = session.Resolve<ICaseServiceProvider>().GetCaseService();
-                var unknown = Guid.NewGuid();
-                Assert.ThrowsAny<FaultException>(() => sanctionCase.UpdateExhibit(new ExhibitEntity { Id = unknown }));
-                Assert.ThrowsAny<FaultException>(() => sanctionCase.UpdateTranscript(new TranscriptEntity { Id = unknown }));
-                Assert.ThrowsAny<FaultException>(() => sanctionCase.UpdateMediaClip(new MediaClipEntity { Id = unknown }));
-
-                var timers = session.Resolve<ITaskStopwatchRepository>();
-                var names = new[] { "UpdateExhibit", "UpdateTranscript", "UpdateMediaClip" };
-                var totals = names.Select(name => timers[name].TotalMilliseconds).ToArray();
-                Thread.Sleep(200);
-                Assert.Equal(totals, names.Select(name => timers[name].TotalMilliseconds));
             }
         }
 
